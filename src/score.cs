@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class score : MonoBehaviour {
+    [System.NonSerialized] public static int d = 0;
+
+    /// <summary>
+    /// Static count outlives scene loads, so reset it here.
+    /// </summary>
+    public virtual void Start() { d = 0; }
+    public virtual void update() { guiText.text = "|Destroyed| :: " + d; }
+    /// <summary>
+    /// Looked up by name; keep update's spelling.
+    /// </summary>
+    public virtual void Main() { InvokeRepeating("update", 0, 0.1f); }
+}
