@@ -24,7 +24,6 @@ public static class Host
             Add<GUIText>("score").gameObject.AddComponent<score>();
         }
         Send("Start");
-        Send("Main");
     }
 
     public static void Frame(string line)

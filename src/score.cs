@@ -7,7 +7,7 @@ public class score : MonoBehaviour {
     /// <summary>
     /// Static count outlives scene loads, so reset it here.
     /// </summary>
-    public virtual void Start() { d = 0; }
+    public virtual void Start() { d = 0; Main(); }
     public virtual void update() { guiText.text = "|Destroyed| :: " + d; }
     /// <summary>
     /// Looked up by name; keep update's spelling.
