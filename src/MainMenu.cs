@@ -13,13 +13,12 @@ public class MainMenu : MonoBehaviour
     }
     public void OnGUI()
     {
-        var cd = true;
         GUI.skin = s1;
         MobilecoreAndroid mobilecoreAndroid = new MobilecoreAndroid(gameObject);
         GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), menuTex, ScaleMode.StretchToFill, true);
         // While displayLoading is true, the full-screen button only shows the label, and
         // LoadLevel(1) is requested on every OnGUI pass until the scene changes.
-        if (displayLoading == cd)
+        if (displayLoading)
         {
             if (GUI.Button(new Rect(0, 0, Screen.width, Screen.height), "Loading Game..."))
             {
