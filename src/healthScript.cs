@@ -61,7 +61,7 @@ public class healthScript : MonoBehaviour
                 Instantiate(explosionPrefab, transform.position, transform.rotation);
             if (shockwave != null)
                 Instantiate(shockwave, transform.position, transform.rotation);
-            score.d++;
+            score.destroyed++;
             cameraScript.shakeAmount = 20;
         }
     }

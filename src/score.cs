@@ -2,13 +2,13 @@ using UnityEngine;
 
 [System.Serializable]
 public class score : MonoBehaviour {
-    [System.NonSerialized] public static int d = 0;
+    [System.NonSerialized] public static int destroyed = 0;
 
     /// <summary>
     /// Static count outlives scene loads, so reset it here.
     /// </summary>
-    public virtual void Start() { d = 0; Main(); }
-    public virtual void update() { guiText.text = "|Destroyed| :: " + d; }
+    public virtual void Start() { destroyed = 0; Main(); }
+    public virtual void update() { guiText.text = "|Destroyed| :: " + destroyed; }
     /// <summary>
     /// Looked up by name; keep update's spelling.
     /// </summary>

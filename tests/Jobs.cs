@@ -34,7 +34,7 @@ public class Jobs
         Run("click Start Game", "", "hit EnemyBullet Player");
         for (int i = 0; i < 10; i++)
             Host.Frame("hit PlayerBullet enemy");
-        Assert.Equal((0, 11, 1, 1, 1), (Count("enemy"), Count("smoke(Clone)"), Count("explosion(Clone)"), Count("shockwave(Clone)"), score.d));
+        Assert.Equal((0, 11, 1, 1, 1), (Count("enemy"), Count("smoke(Clone)"), Count("explosion(Clone)"), Count("shockwave(Clone)"), score.destroyed));
         Assert.Equal(90, GameObject.scene[3].GetComponent<healthScript>().health);
     }
 
@@ -42,7 +42,7 @@ public class Jobs
     public void RammingAndSeekerKillAndShakeCamera()
     {
         Assert.Contains("offerwall", Run("click Start Game", "", "hit enemy Player", "hit seeker enemy", ""));
-        Assert.Equal((0, 0, 2, 2), (Count("enemy"), Count("Player"), Count("explosion(Clone)"), score.d));
+        Assert.Equal((0, 0, 2, 2), (Count("enemy"), Count("Player"), Count("explosion(Clone)"), score.destroyed));
         var camera = GameObject.scene[0].transform;
         Assert.NotEqual(default, camera.position);
         for (int i = 0; i < 25; i++)
